@@ -53,6 +53,8 @@ public class UI : MonoBehaviour
         roofZombie[2] = GameObject.FindGameObjectWithTag("spqwner_roof_zombie_3");
      
         bloodSheet = GameObject.FindGameObjectWithTag("layer");
+        gunView = GameObject.FindGameObjectWithTag("gunView");
+        joyStick = GameObject.FindGameObjectWithTag("joyStick");
     }
 
     void Start()
@@ -115,8 +117,8 @@ public class UI : MonoBehaviour
             seconds += Time.deltaTime;
             Score.currSec += Time.deltaTime;
 
-            // Seconds wrap to 0 once past 59, so the displayed seconds stay between 0 and 59.
-            if (seconds > 59)
+            // Seconds wrap to 0 on reaching 60, so the displayed seconds stay between 0 and 59.
+            if (seconds >= 60)
             {
                 minutes += 1;
                 seconds = 0;
