@@ -35,10 +35,15 @@ public static class Player
             new GameObject("joystick") { tag = "joyStick" };
             Inspect(new GameObject("UI").AddComponent(typeof(UI)));
         }
-        foreach (GameObject o in GameObject.all.ToArray())
-            o.SendMessage("Awake");
-        foreach (GameObject o in GameObject.all.ToArray())
-            o.SendMessage("Start");
+        Send("Awake", "Start");
+    }
+
+    // Sends each message in turn to every object of the scene; inactive ones take none.
+    static void Send(params string[] messages)
+    {
+        foreach (string message in messages)
+            foreach (GameObject o in GameObject.all.ToArray())
+                o.SendMessage(message);
     }
 
     // Gives what the inspector would: blank textures and styles named after their fields, and a menu's Play_game and Buttons.
@@ -74,9 +79,7 @@ public static class Player
     static void Frame()
     {
         GUI.drawn.Clear();
-        foreach (string message in new[] { "FixedUpdate", "Update", "OnGUI" })
-            foreach (GameObject o in GameObject.all.ToArray())
-                o.SendMessage(message);
+        Send("FixedUpdate", "Update", "OnGUI");
         Input.down = null;
         Input.touch = null;
         if (Application.loadedLevel != built)
