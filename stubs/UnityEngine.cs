@@ -67,9 +67,14 @@ namespace UnityEngine
         public bool activeInHierarchy { get { return active; } }
         public void SetActive(bool value) { active = value; }
 
+        // True while a script is made, when, as in Unity, its constructor and field initializers may not read PlayerPrefs.
+        public static bool constructing;
+
         public Component AddComponent(Type type)
         {
+            constructing = true;
             var c = (Component)Activator.CreateInstance(type);
+            constructing = false;
             c.gameObject = this;
             components.Add(c);
             return c;
@@ -157,6 +162,10 @@ namespace UnityEngine
     // Nothing in the project stores a value, so every key holds nothing and answers its default.
     public static class PlayerPrefs
     {
-        public static int GetInt(string key, int defaultValue) { return defaultValue; }
+        public static int GetInt(string key, int defaultValue)
+        {
+            if (GameObject.constructing) throw new InvalidOperationException("PlayerPrefs.GetInt may not be called while a script is made; call it in Awake or Start");
+            return defaultValue;
+        }
     }
 }

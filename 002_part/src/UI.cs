@@ -43,10 +43,11 @@ public class UI : MonoBehaviour
     /// <summary>
     /// A 1-based spawner choice: roofZombie is indexed with pos - 1, so pos must be 1, 2 or 3.
     /// </summary>
-    private int pos = PlayerPrefs.GetInt("pos",1);
+    private int pos;
 
     void Awake()
     {
+        pos = PlayerPrefs.GetInt("pos",1);
         roofZombie = new GameObject[3];
         roofZombie[0] = GameObject.FindGameObjectWithTag("spqwner_roof_zombie_1");
         roofZombie[1] = GameObject.FindGameObjectWithTag("spqwner_roof_zombie_2");
