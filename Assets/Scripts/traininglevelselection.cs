@@ -24,9 +24,9 @@ public class traininglevelselection : MonoBehaviour {
 	public virtual void  OnGUI (){
 		// Rects below assume an 800x480 canvas; on 1600x960 both scales are 2, and other aspect
 		// ratios stretch unevenly.
-		float  scale1  =  Screen.width / 800.0f ;
-		float  scale2  =  Screen.height / 480.0f ;
-		GUI.matrix  =  Matrix4x4.TRS ( new Vector3 ( 0 , 0 , 0 ) , Quaternion.identity , new Vector3 ( scale1  , scale2 , 1 )) ;
+		float  scaleX  =  Screen.width / 800.0f ;
+		float  scaleY  =  Screen.height / 480.0f ;
+		GUI.matrix  =  Matrix4x4.TRS ( new Vector3 ( 0 , 0 , 0 ) , Quaternion.identity , new Vector3 ( scaleX  , scaleY , 1 )) ;
 		// RepeatButton fires while held, so the level loads on press, not release.
 		if (GUI.RepeatButton (new Rect(60,110,300,250), string.Empty, traininglevel1 )){
 			Application.LoadLevel(7);}
