@@ -32,7 +32,7 @@ public class UI : MonoBehaviour
  
     private bool check = true;
 
-    private float value = 10f;
+    private float timeSpawn = 10f;
 
     private bool isPause;
 
@@ -138,14 +138,14 @@ public class UI : MonoBehaviour
                 bloodSheet.SetActive(true);
                 // The spawn interval shrinks by 1.5 each time the spawner turns on: 10, 8.5, 7,
                 // 5.5, 4, 2.5, then 1, which is bumped to 1.5.
-                value -= 1.5f;
-                if (value <= 1)
+                timeSpawn -= 1.5f;
+                if (timeSpawn <= 1)
                 {
-                    value = 1.5f;
+                    timeSpawn = 1.5f;
                 }
             
             }
-            SpawnerRoof.timeSpawn = value;
+            SpawnerRoof.timeSpawn = timeSpawn;
         }
         else
         {
