@@ -9,15 +9,15 @@ public class BloodAnim : MonoBehaviour
     // Use this for initialization
     public virtual void Start()
     {
-        gui = (GUITexture)(this.GetComponent(typeof(GUITexture)));
-        Rect inset = this.gui.pixelInset;
+        gui = (GUITexture)GetComponent(typeof(GUITexture));
+        Rect inset = gui.pixelInset;
         // Integer halving: width 801 gives -400.
-        inset.x = ((int)(-(Screen.width / 2)));
-        inset.y = ((int)(-(Screen.height / 2)));
-        inset.width = ((float)Screen.width);
-        inset.height = ((float)Screen.height);
+        inset.x = -(Screen.width / 2);
+        inset.y = -(Screen.height / 2);
+        inset.width = Screen.width;
+        inset.height = Screen.height;
         // Rect is a struct, so the edited copy must be written back.
-        this.gui.pixelInset = inset;
+        gui.pixelInset = inset;
     }
 
     // Update is called once per frame
