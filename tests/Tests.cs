@@ -4,7 +4,7 @@ using Xunit;
 // The scripts share the engine's static state.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests
+public class GameTests
 {
     // Builds the scene on a screen of that size and returns what a player sees before its first frame.
     static string Scene(int level, int width = 800, int height = 480)
