@@ -73,8 +73,9 @@ namespace UnityEngine
         public Component AddComponent(Type type)
         {
             constructing = true;
-            var c = (Component)Activator.CreateInstance(type);
-            constructing = false;
+            Component c;
+            try { c = (Component)Activator.CreateInstance(type); }
+            finally { constructing = false; }
             c.gameObject = this;
             components.Add(c);
             return c;
